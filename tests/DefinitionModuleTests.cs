@@ -38,8 +38,8 @@ namespace Tests
             var module = Program.FindModule(version);
             var group = new DefinitionGroup();
 
-            Assert.Throws<Exception>(() => module.CreateDefinition("group", "Width", 4, true, Guid.NewGuid(), ""));
-            Assert.Throws<Exception>(() => module.CreateDefinition(null, "Width", 4, true, Guid.NewGuid(), ""));
+            Assert.Throws<Exception>(() => module.CreateDefinition("group", "Width", (int)ParameterType.Length, true, Guid.NewGuid(), ""));
+            Assert.Throws<Exception>(() => module.CreateDefinition(null, "Width", (int)ParameterType.Length, true, Guid.NewGuid(), ""));
             Assert.Throws<Exception>(() => module.CreateDefinition(group, "Width", 999, true, Guid.NewGuid(), ""));
             Assert.Empty(group.Definitions);
         }
